@@ -1,0 +1,110 @@
+namespace Welririx.AssetManagement.DataExchngUtil.Tests
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Linq;
+
+	using Welririx.Core;
+	using Welririx.Core.Data;
+	using Xunit;
+
+	// The in-memory tables are shared by the process: each test uses keys of its own.
+	public class IDEUTests
+	{
+		private static IDEU Stored(int key, string regNo)
+		{
+			IDEU ideu = new IDEU { IDEUKey = key, REGNO = regNo, SITEID = "S1" };
+			Assert.True(ideu.Add().IsSuccess);
+			return ideu;
+		}
+
+		[Fact]
+		public void AddedRecordIsReadBackByKey()
+		{
+			Stored(101, "R-101");
+
+			IDEU byProperty = new IDEU { IDEUKey = 101 };
+			Assert.Equal("R-101", byProperty.REGNO);
+			Assert.Equal("S1", byProperty.SITEID);
+
+			IDEU byName = new IDEU { IDEUKey = 101 };
+			Assert.Equal("R-101", byName.GetDataValue("REGNO"));
+		}
+
+		[Fact]
+		public void AddWithoutKeyIsRefused()
+		{
+			Result result = new IDEU { REGNO = "no key" }.Add();
+
+			Assert.False(result.IsSuccess);
+			Assert.Equal(9041000, result.Code);
+		}
+
+		[Fact]
+		public void DuplicateAddLeavesStoredRowAsItWas()
+		{
+			Stored(102, "first");
+
+			Result result = new IDEU { IDEUKey = 102, REGNO = "second" }.Add();
+
+			Assert.False(result.IsSuccess);
+			Assert.Equal("first", new IDEU { IDEUKey = 102 }.REGNO);
+		}
+
+		[Fact]
+		public void UpdateWritesChangesOfStoredRecordOnly()
+		{
+			IDEU ideu = Stored(103, "before");
+			ideu.REGNO = "after";
+			Assert.Equal("before", new IDEU { IDEUKey = 103 }.REGNO);
+
+			Assert.True(ideu.Update().IsSuccess);
+			Assert.Equal("after", new IDEU { IDEUKey = 103 }.REGNO);
+
+			Assert.False(new IDEU { IDEUKey = 104, REGNO = "not stored" }.Update().IsSuccess);
+		}
+
+		[Fact]
+		public void DeleteRemovesStoredRecordOnly()
+		{
+			IDEU ideu = Stored(105, "gone");
+
+			Assert.True(ideu.Delete().IsSuccess);
+			Assert.Equal("", new IDEU { IDEUKey = 105 }.REGNO);
+			Assert.False(ideu.Delete().IsSuccess);
+		}
+
+		[Fact]
+		public void SetDataValueChecksTypeAndRaisesPropertyChanged()
+		{
+			IDEU ideu = new IDEU { IDEUKey = 106 };
+			List<string> changed = new List<string>();
+			ideu.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+			Assert.True(ideu.SetDataValue("ADDDTTM", new DateTime(2026, 1, 2)).IsSuccess);
+			Assert.Equal(new DateTime(2026, 1, 2), ideu.GetDataValue("ADDDTTM"));
+			Assert.Equal(new[] { "ADDDTTM" }, changed);
+			Assert.Equal(28011, ideu.SetDataValue("SOURCETYPE", "seven").Code);
+			Assert.False(ideu.SetDataValue("NOSUCHCOLUMN", 1).IsSuccess);
+			Assert.Null(ideu.GetDataValue("NOSUCHCOLUMN"));
+
+			IDEUCollection collection = new IDEUCollection();
+			Assert.True(collection.SetDataValue("IDEUKEY", 106).IsSuccess);
+			Assert.Equal(106, collection.IDEUKey);
+			Assert.Equal(28011, collection.SetDataValue("IDEUKEY", "106").Code);
+		}
+
+		[Fact]
+		public void SchemaTableDescribesIDEU()
+		{
+			IDEUBase.GetSchemaTable(out SchemaTable table);
+			IDEUCollectionBase.GetSchemaTable(out SchemaTable collectionTable);
+
+			Assert.Same(table, collectionTable);
+			Assert.Equal(12, table.Columns.Count);
+			Assert.Equal("ADDBY", table.Columns.Keys.First());
+			Assert.Equal(new[] { "IDEUKEY" }, table.PrimaryKeyColl);
+			Assert.Equal("Welririx.AssetManagement.DataExchngUtil.IDEU", table.Moniker);
+		}
+	}
+}
