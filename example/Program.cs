@@ -20,6 +20,16 @@ first.REGNAME = "North-East";
 Print("Update IDEU 1", first.Update());
 Console.WriteLine($"Read IDEU 1 again: REGNAME {new IDEU { IDEUKey = 1 }.REGNAME}");
 
+IDEUCollection all = new IDEUCollection();
+Print("Load all IDEU", all.Load());
+foreach (IDEU ideu in all)
+{
+	Console.WriteLine($"  IDEU {ideu.IDEUKey}: REGNO {ideu.REGNO}, REGNAME {ideu.REGNAME}, SITEID {ideu.SITEID}");
+}
+IDEUCollection one = new IDEUCollection { IDEUKey = 2 };
+Print("Load IDEU 2 only", one.Load());
+Console.WriteLine($"  {one.Count} record: REGNO {((IDEU)one[0]).REGNO}");
+
 Print("Set SOURCETYPE of IDEU 1 to \"seven\"", first.SetDataValue("SOURCETYPE", "seven"));
 
 Print("Delete IDEU 2", new IDEU { IDEUKey = 2 }.Delete());

@@ -95,6 +95,27 @@ namespace Welririx.AssetManagement.DataExchngUtil.Tests
 		}
 
 		[Fact]
+		public void CollectionLoadsStoredRecordsMatchingItsKey()
+		{
+			Stored(302, "R-302");
+			Stored(301, "R-301");
+
+			IDEUCollection one = new IDEUCollection { IDEUKey = 301 };
+			Assert.True(one.Load().IsSuccess);
+			IDEU only = Assert.IsType<IDEU>(Assert.Single(one));
+			Assert.Equal("R-301", only.REGNO);
+			Assert.Equal("S1", only.SITEID);
+
+			IDEUCollection all = new IDEUCollection();
+			all.Load();
+			all.Load();
+			List<int> keys = all.Cast<IDEU>().Select(ideu => ideu.IDEUKey).ToList();
+			Assert.Equal(keys.OrderBy(key => key), keys);
+			Assert.Equal(1, keys.Count(key => key == 301));
+			Assert.Contains(302, keys);
+		}
+
+		[Fact]
 		public void SchemaTableDescribesIDEU()
 		{
 			IDEUBase.GetSchemaTable(out SchemaTable table);

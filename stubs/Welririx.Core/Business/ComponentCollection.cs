@@ -2,16 +2,47 @@
 namespace Welririx.Core.Business
 {
 	using System;
+	using System.Collections;
+	using System.Collections.Generic;
+	using System.Linq;
 	using System.Runtime.Serialization;
 
 	[Serializable]
-	public abstract class ComponentCollection : ComponentBase, IComponentCollection
+	public abstract class ComponentCollection : ComponentBase, IComponentCollection, IEnumerable<Component>
 	{
+		private readonly List<Component> m_Children = new List<Component>();
+
 		protected ComponentCollection() { }
 
 		protected ComponentCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
 		// The class of the children.
 		protected abstract string ChildMoniker { get; }
+
+		public int Count => m_Children.Count;
+
+		public Component this[int index] => m_Children[index];
+
+		public IEnumerator<Component> GetEnumerator() => m_Children.GetEnumerator();
+
+		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+		// Makes a child, in key order, of each stored row whose key columns match the collection's own key columns that hold a value.
+		public Result Load()
+		{
+			m_Children.Clear();
+			foreach (IComponentData row in Table.Values)
+			{
+				Component child = (Component)Activator.CreateInstance(GetType().Assembly.GetType(ChildMoniker));
+				row.CopyTo(child.UnderlyingDataStore);
+				child.IsLoaded = true;
+				if (KeyColumns.All(k => IsNull(k.Column) || Equals(GetDataValue(k.Column), child.GetDataValue(k.Column))))
+				{
+					m_Children.Add(child);
+				}
+			}
+			IsLoaded = true;
+			return Result.Success;
+		}
 	}
 }
