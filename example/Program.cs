@@ -1,5 +1,7 @@
 // The host's part: adds, reads, changes and removes IDEU records through the module.
 using System;
+using System.IO;
+using System.Runtime.Serialization;
 
 using Welririx.AssetManagement.DataExchngUtil;
 using Welririx.Core;
@@ -29,6 +31,17 @@ foreach (IDEU ideu in all)
 IDEUCollection one = new IDEUCollection { IDEUKey = 2 };
 Print("Load IDEU 2 only", one.Load());
 Console.WriteLine($"  {one.Count} record: REGNO {((IDEU)one[0]).REGNO}");
+
+DataContractSerializer serializer = new DataContractSerializer(typeof(IDEUCollection));
+using MemoryStream stream = new MemoryStream();
+serializer.WriteObject(stream, all);
+stream.Position = 0;
+IDEUCollection received = (IDEUCollection)serializer.ReadObject(stream);
+Console.WriteLine($"Sent the collection across tiers ({stream.Length} bytes), received {received.Count} records:");
+foreach (IDEU ideu in received)
+{
+	Console.WriteLine($"  IDEU {ideu.IDEUKey}: REGNO {ideu.REGNO}, REGNAME {ideu.REGNAME}, SITEID {ideu.SITEID}");
+}
 
 Print("Set SOURCETYPE of IDEU 1 to \"seven\"", first.SetDataValue("SOURCETYPE", "seven"));
 

@@ -2,7 +2,9 @@ namespace Welririx.AssetManagement.DataExchngUtil.Tests
 {
 	using System;
 	using System.Collections.Generic;
+	using System.IO;
 	using System.Linq;
+	using System.Runtime.Serialization;
 
 	using Welririx.Core;
 	using Welririx.Core.Data;
@@ -113,6 +115,37 @@ namespace Welririx.AssetManagement.DataExchngUtil.Tests
 			Assert.Equal(keys.OrderBy(key => key), keys);
 			Assert.Equal(1, keys.Count(key => key == 301));
 			Assert.Contains(302, keys);
+		}
+
+		private static T RoundTrip<T>(T value)
+		{
+			DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+			using MemoryStream stream = new MemoryStream();
+			serializer.WriteObject(stream, value);
+			stream.Position = 0;
+			return (T)serializer.ReadObject(stream);
+		}
+
+		[Fact]
+		public void RecordAndCollectionSurviveSerialization()
+		{
+			IDEU ideu = new IDEU { IDEUKey = 401 };
+			object[] values = { "adder", new DateTime(2026, 1, 2), 401, "modder", new DateTime(2026, 3, 4), "M1", "OPS", "West", "R-401", "SN-9", "SITE-9", 3 };
+			string[] names = { "ADDBY", "ADDDTTM", "IDEUKEY", "MODBY", "MODDTTM", "MODNO", "OPRGRPCODE", "REGNAME", "REGNO", "SERIALNO", "SITEID", "SOURCETYPE" };
+			for (int i = 0; i < names.Length; i++)
+			{
+				Assert.True(ideu.SetDataValue(names[i], values[i]).IsSuccess);
+			}
+
+			IDEU copy = RoundTrip(ideu);
+			Assert.Equal(values, names.Select(copy.GetDataValue));
+
+			Stored(402, "R-402");
+			Stored(403, "R-403");
+			IDEUCollection collection = new IDEUCollection();
+			collection.Load();
+			IDEUCollection collectionCopy = RoundTrip(collection);
+			Assert.Equal(collection.Cast<IDEU>().Select(c => (c.IDEUKey, c.REGNO, c.SITEID)), collectionCopy.Cast<IDEU>().Select(c => (c.IDEUKey, c.REGNO, c.SITEID)));
 		}
 
 		[Fact]

@@ -12,7 +12,7 @@ namespace Welririx.Core.Business
 	using Welririx.Core.Data;
 
 	[Serializable]
-	public abstract class ComponentBase : INotifyPropertyChanged
+	public abstract class ComponentBase : INotifyPropertyChanged, ISerializable, IDeserializationCallback
 	{
 		// One table per table name, shared by the whole process; each row is keyed by the values of the key columns.
 		private static readonly Dictionary<string, SortedDictionary<object[], IComponentData>> s_Tables = new Dictionary<string, SortedDictionary<object[], IComponentData>>();
@@ -24,10 +24,16 @@ namespace Welririx.Core.Business
 		};
 
 		protected string m_sTableName;
+		// What a deserialized component was written with: the subclass's constructor resets every field after
+		// this one runs, so the values are put back in OnDeserialization.
+		protected SerializationInfo m_SerializationInfo;
 
 		protected ComponentBase() { }
 
-		protected ComponentBase(SerializationInfo info, StreamingContext context) { }
+		protected ComponentBase(SerializationInfo info, StreamingContext context)
+		{
+			m_SerializationInfo = info;
+		}
 
 		public event PropertyChangedEventHandler PropertyChanged;
 
@@ -78,6 +84,46 @@ namespace Welririx.Core.Business
 		protected string LoadLocalString(string key, string[] args)
 		{
 			return string.Format(s_LocalStrings.GetValueOrDefault(key, key), args);
+		}
+
+		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			WriteColumns(this, info, "");
+		}
+
+		public virtual void OnDeserialization(object sender)
+		{
+			ReadColumns(this, m_SerializationInfo, "");
+		}
+
+		// Writes each column of the component's schema table that holds a value, named by prefix and column.
+		protected static void WriteColumns(ComponentBase component, SerializationInfo info, string prefix)
+		{
+			component.GetTheSchemaTable(out SchemaTable table);
+			foreach (string name in table.Columns.Keys)
+			{
+				object value = component.GetDataValue(name);
+				if (!component.IsNull(name))
+				{
+					info.AddValue(prefix + name, value);
+				}
+			}
+		}
+
+		// Puts back the columns written under prefix. The component counts as loaded before each one,
+		// since a key column unsets it, so that nothing is read from the tables.
+		protected static void ReadColumns(ComponentBase component, SerializationInfo info, string prefix)
+		{
+			component.GetTheSchemaTable(out SchemaTable table);
+			foreach (SerializationEntry entry in info)
+			{
+				if (entry.Name.StartsWith(prefix) && table.Columns.ContainsKey(entry.Name.Substring(prefix.Length)))
+				{
+					component.IsLoaded = true;
+					component.SetDataValue(entry.Name.Substring(prefix.Length), entry.Value);
+				}
+			}
+			component.IsLoaded = true;
 		}
 
 		// This component's table.

@@ -33,7 +33,7 @@ namespace Welririx.Core.Business
 			m_Children.Clear();
 			foreach (IComponentData row in Table.Values)
 			{
-				Component child = (Component)Activator.CreateInstance(GetType().Assembly.GetType(ChildMoniker));
+				Component child = NewChild();
 				row.CopyTo(child.UnderlyingDataStore);
 				child.IsLoaded = true;
 				if (KeyColumns.All(k => IsNull(k.Column) || Equals(GetDataValue(k.Column), child.GetDataValue(k.Column))))
@@ -43,6 +43,33 @@ namespace Welririx.Core.Business
 			}
 			IsLoaded = true;
 			return Result.Success;
+		}
+
+		public override void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			base.GetObjectData(info, context);
+			info.AddValue("Count", Count);
+			for (int i = 0; i < Count; i++)
+			{
+				WriteColumns(m_Children[i], info, i + ".");
+			}
+		}
+
+		public override void OnDeserialization(object sender)
+		{
+			base.OnDeserialization(sender);
+			for (int i = 0; i < m_SerializationInfo.GetInt32("Count"); i++)
+			{
+				Component child = NewChild();
+				ReadColumns(child, m_SerializationInfo, i + ".");
+				m_Children.Add(child);
+			}
+		}
+
+		// An instance of the class that ChildMoniker names, from the collection's own assembly.
+		private Component NewChild()
+		{
+			return (Component)Activator.CreateInstance(GetType().Assembly.GetType(ChildMoniker));
 		}
 	}
 }
