@@ -12,11 +12,6 @@ namespace Welririx.Core.Attributes
 			Restricted
 		}
 
-		public ClientVisibility(VisibilityLevel level)
-		{
-			Level = level;
-		}
-
-		public VisibilityLevel Level { get; }
+		public ClientVisibility(VisibilityLevel level) { }
 	}
 }

@@ -45,11 +45,9 @@ namespace Welririx.Core.Data
 	{
 		public DBRef(string table, string column)
 		{
-			Table = table;
 			Column = column;
 		}
 
-		public string Table { get; }
 		public string Column { get; }
 	}
 
