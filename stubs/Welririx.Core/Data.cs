@@ -64,11 +64,3 @@ namespace Welririx.Core.Data
 		public static readonly DateTime DateTimeDefault = DateTime.MinValue;
 	}
 }
-
-namespace Welririx.Core.Data.Paging
-{
-	// Holds the namespace open: the generated collections import it.
-	internal class PagingNamespace
-	{
-	}
-}

@@ -1,13 +1,10 @@
 namespace Welririx.AssetManagement.DataExchngUtil
 {
     using System;
-	using System.ComponentModel;
-	using System.Xml.Serialization;
     using Welririx.Core.Business;
     using Welririx.Core;
     using Welririx.Core.Data;
     using Welririx.Core.Attributes;
-    using Welririx.Core.Data.Paging;
 
 
 	/// <summary>

@@ -1,7 +1,5 @@
 namespace Welririx.AssetManagement.DataExchngUtil
 {
-    using Welririx.Core.Data;
-
 	/// <summary>
 	/// The Asset Inspection Data Exchange collection class.  This is a strongly typed collection of
 	/// <see cref="Welririx.AssetManagement.DataExchngUtil.IDEU"/> components.  
