@@ -57,9 +57,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 
         public override Welririx.Core.Result Add()
         {
-			Welririx.Core.Result oResult = Welririx.Core.Result.Success;
-
-            oResult = this.BeginTransaction("A_1149_9041");
+            Welririx.Core.Result oResult = this.BeginTransaction("A_1149_9041");
 
 			if (oResult.IsSuccess)
 			{
@@ -89,9 +87,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
         
         public override Welririx.Core.Result Update()
         {
-			Welririx.Core.Result oResult = Welririx.Core.Result.Success;
-
-            oResult = this.BeginTransaction("U_1149_9041");
+            Welririx.Core.Result oResult = this.BeginTransaction("U_1149_9041");
 
 			if (oResult.IsSuccess)
 			{
@@ -121,9 +117,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
         
         public override Welririx.Core.Result Delete()
         {
-			Welririx.Core.Result oResult = Welririx.Core.Result.Success;
-
-            oResult = this.BeginTransaction("D_1149_9041");
+            Welririx.Core.Result oResult = this.BeginTransaction("D_1149_9041");
 
 			if (oResult.IsSuccess)
 			{

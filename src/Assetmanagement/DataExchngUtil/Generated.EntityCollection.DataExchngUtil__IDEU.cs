@@ -176,8 +176,6 @@ namespace Welririx.AssetManagement.DataExchngUtil
 		/// <exclude/>
 		protected override Welririx.Core.Result GetTheSchemaTable(out Welririx.Core.Data.SchemaTable oTable)
 		{
-			oTable = null;
-
             return Welririx.AssetManagement.DataExchngUtil.IDEUBase.GetSchemaTable(out oTable);
 
 		}

@@ -459,9 +459,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 		//This function checks the semantics of the component: All required values are set
 		protected override Result CheckAllRequired()
 		{
-			Result result = Result.Success;
-			Result localResult = Result.Success;
-			result = base.CheckAllRequired();
+			Result result = base.CheckAllRequired();
 			if (IsNull("IDEUKEY")  && ComponentStatus != ComponentProcessStatus.UPDATE)
 			{
 				result = result.Add(new Result(9041000, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", new string[] { "IDEUKey", "IDEU" })));
@@ -473,10 +471,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 		// are no orphaned children.
 		protected override Result CheckChildrenInDatabase()
 		{
-			Result result = Result.Success;
-			Result localResult = Result.Success;
-			result = base.CheckChildrenInDatabase();
-			return result;
+			return base.CheckChildrenInDatabase();
 		}
 	
 		
@@ -603,13 +598,11 @@ namespace Welririx.AssetManagement.DataExchngUtil
 	
 		public static Result GetFKRelationships(ref RelationPool oFKRelationships)
 		{
-			Result result = Result.Success;
-			return result;
+			return Result.Success;
 		}
 
 		public static Result GetSchemaTable(out SchemaTable oTable)
 		{
-			Result result = Result.Success;
 			if (m_SchemaTable == null)
 			{
 				lock (m_SchemaTableSync)
@@ -625,7 +618,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 						oTable.ProductFamily="AssetManagement.DataExchngUtil";
 						oTable.HasNullRec=false;
 						oTable.Moniker="Welririx.AssetManagement.DataExchngUtil.IDEU"; // Assembly.Class
-						oTable.TableType=(TableType)((int)TableType.USER|(int)TableType.SHADOW);
+						oTable.TableType=TableType.USER|TableType.SHADOW;
 			
 						// Setup the Columns
 						SchemaColumn col;
@@ -783,18 +776,15 @@ namespace Welririx.AssetManagement.DataExchngUtil
 				}
 			}
 			oTable = m_SchemaTable;
-			return result;
+			return Result.Success;
 		}
 		public static string GetTableNameOfChildCollection(string sFKCommonID)
 		{
-			string value = null;
-			return value;
+			return null;
 		}
 		protected override Result GetTheSchemaTable(out SchemaTable oTable)
 		{
-			Result result = Result.Success;
-			oTable = null;
-			result = GetSchemaTable(out oTable);
+			Result result = GetSchemaTable(out oTable);
 			if (result.IsSuccess)
 			{
 				result = AppendParentClassColumnsToSchema(ref oTable);
@@ -833,7 +823,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -862,7 +852,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -890,7 +880,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -919,7 +909,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -948,7 +938,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -977,7 +967,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -1006,7 +996,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -1035,7 +1025,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -1064,7 +1054,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -1093,7 +1083,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -1122,7 +1112,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -1151,7 +1141,7 @@ namespace Welririx.AssetManagement.DataExchngUtil
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+						result = new Result((int)ComponentResource.ERROR_INVALID_VALUE_GET_INFO, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 				}
